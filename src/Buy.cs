@@ -11,7 +11,7 @@ public class Buy : MonoBehaviour {
 	public int SaveActiveButton;
 	public string SaveActiveButtonString;
 	public PlayButton PB;
-	public TranferCoinOnMenu allcoin;
+	public ScoreMenegerMenu allcoin;
 	public int LevelCost;
 	public GameObject NeedMoreMoney;
 	public GameObject Coin;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ScoreMeneger : MonoBehaviour {
-	public TranferCoinOnMenu TCOM;
+	public ScoreMenegerMenu TCOM;
 	public GUIText MetersOnGame;
 	public GUIText CoinsOnGameText;
 	public GameObject OnGame;

@@ -13,4 +13,9 @@ public class ScoreMenegerMenu : MonoBehaviour {
 	void Update () {
 		AllCoins = PlayerPrefs.GetInt(AllCoinsString, 0);
 	}
+
+	public void Save(){
+		PlayerPrefs.SetInt(AllCoinsString, AllCoins);
+		PlayerPrefs.Save();
+	}
 }

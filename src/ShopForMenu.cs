@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//the shop of the menu
+public class ShopForMenu : Shop {
+}
