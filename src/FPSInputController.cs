@@ -41,9 +41,9 @@ public class FPSInputController : MonoBehaviour
 		if (CC.isGrounded && Input.touchCount > 0)
 		{
 			
-			// A held finger stays Stationary across frames, so the animation and sound can restart
-			// every frame.
-			if (Input.GetTouch(0).phase == TouchPhase.Stationary)
+			// A held finger stays Stationary across frames, so the animation and sound start again
+			// only once the jump sound has ended.
+			if (Input.GetTouch(0).phase == TouchPhase.Stationary && !JumpSound.isPlaying)
 			{
 				animation.Play ("Player");
 				JumpSound.GetComponent<AudioSource>().Play ();

@@ -119,7 +119,9 @@ public class MoveCube : MonoBehaviour {
 		}
 		if(other.gameObject.tag == "DeadZone")
 		{
+			if(DeadOn ==false){
       Dead();
+			}
 		Player.GetComponent<MeshRenderer>().enabled =false;
 		}
 	}
