@@ -20,13 +20,13 @@ public class Prefab : MonoBehaviour {
 
 	public void ActivatesPrefabs(){
 		if (Randomz == 1) {
-		  GameObject Level1 = Instantiate (prefab,transform.position,Quaternion.identity) as GameObject;
+		  Instantiate (prefab,transform.position,Quaternion.identity);
 		}
 		if (Randomz ==2) {
-			GameObject Level1 = Instantiate (prefab22,transform.position,Quaternion.identity) as GameObject;
+			Instantiate (prefab22,transform.position,Quaternion.identity);
 		}
 		if (Randomz ==3) {
-			GameObject Level2 = Instantiate (prefab3,transform.position,Quaternion.identity)as GameObject;
+			Instantiate (prefab3,transform.position,Quaternion.identity);
 		}
 	
 	}
