@@ -81,7 +81,7 @@ public class FPSInputController : MonoBehaviour
 		motor.inputMoveDirection = transform.rotation * directionVector;
 		// Only a stationary touch sets the motor's jump; the keyboard Jump button only plays
 		// animation and sound.
-		motor.inputJump = (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Stationary) ? true : false;
+		motor.inputJump = (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Stationary);
 
 
 	}
